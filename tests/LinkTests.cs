@@ -189,6 +189,7 @@ public sealed class LinkTests : IDisposable {
 	public void TheFarEndClosingGivesTheLossNotice ()
 	{
 		ConnectNetwork ();
+		WriteArrives ();
 		printer.Drop ();
 		handler.ExpectNotice (Lost);
 		handler.ExpectState (0, Connectivity.ConnectNone);
