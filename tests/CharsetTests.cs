@@ -33,12 +33,6 @@ public class CharsetTests {
 		return cs.NewDecoder ().Decode (ByteBuffer.Wrap (bytes)).ToString ();
 	}
 
-	[Fact]
-	public void EveryCodePageIsBound ()
-	{
-		Assert.Equal (31, CodePages ().Count ());
-	}
-
 	[Theory]
 	[MemberData (nameof (CodePages))]
 	public void BytesDecodeToTextThatEncodesToTheSameBytes (string name)

@@ -17,13 +17,9 @@ namespace Android.Runtime {
 
 		public RegisterAttribute (string name, string signature, string connector) : this (name)
 		{
-			Signature = signature;
-			Connector = connector;
 		}
 
 		public string Name { get; }
-		public string Signature { get; }
-		public string Connector { get; }
 		public bool DoNotGenerateAcw { get; set; }
 	}
 
@@ -373,11 +369,6 @@ namespace Android.Runtime {
 			fixed (byte* bytes = destination)
 				((delegate* unmanaged<IntPtr, IntPtr, int, int, byte*, void>) Fn [200]) (Env, source, 0, destination.Length, bytes);
 			Check ();
-		}
-
-		internal static int GetArrayLength (IntPtr array)
-		{
-			return ((delegate* unmanaged<IntPtr, IntPtr, int>) Fn [171]) (Env, array);
 		}
 
 		public static IntPtr ToLocalJniHandle (Java.Lang.Object value)

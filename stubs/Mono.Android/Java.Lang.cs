@@ -20,6 +20,7 @@ namespace Java.Lang {
 		/// <summary>Peers of C# subclasses, which Java calls back into; kept alive like Java keeps them.</summary>
 		static readonly List<Object> peers = new List<Object> ();
 		static Dictionary<string, Type[]> bound;
+		static IntPtr class_class;
 
 		IntPtr handle;
 
@@ -112,20 +113,24 @@ namespace Java.Lang {
 			}
 			return wanted.IsAbstract ? wanted.Assembly.GetType (wanted.FullName + "Invoker", true) : wanted;
 		}
-		static IntPtr class_class;
 
+		/// <summary>The C# types registered under a Java class name, from the assemblies loaded so far.</summary>
 		static Type[] Bound (string javaName)
 		{
-			if (bound == null) {
-				AppDomain.CurrentDomain.AssemblyLoad += (s, e) => bound = null;
-				bound = AppDomain.CurrentDomain.GetAssemblies ()
+			Dictionary<string, Type[]> map = bound;
+			if (map == null)
+				bound = map = AppDomain.CurrentDomain.GetAssemblies ()
 					.SelectMany (a => { try { return a.GetTypes (); } catch (ReflectionTypeLoadException e) { return e.Types.Where (t => t != null).ToArray (); } })
 					.Select (t => (type: t, register: (RegisterAttribute) Attribute.GetCustomAttribute (t, typeof (RegisterAttribute), false)))
 					.Where (r => r.register != null && r.type.IsClass)
 					.GroupBy (r => r.register.Name)
 					.ToDictionary (g => g.Key, g => g.Select (r => r.type).ToArray ());
-			}
-			return bound.TryGetValue (javaName, out Type[] types) ? types : Type.EmptyTypes;
+			return map.TryGetValue (javaName, out Type[] types) ? types : Type.EmptyTypes;
+		}
+
+		static Object ()
+		{
+			AppDomain.CurrentDomain.AssemblyLoad += (s, e) => bound = null;
 		}
 	}
 
