@@ -32,14 +32,10 @@ namespace Android.Runtime {
 	/// <summary>A JNI jvalue: one argument of a Java call.</summary>
 	[StructLayout (LayoutKind.Explicit, Size = 8)]
 	public struct JValue {
-		[FieldOffset (0)] bool z;
 		[FieldOffset (0)] int i;
-		[FieldOffset (0)] long j;
 		[FieldOffset (0)] IntPtr l;
 
-		public JValue (bool value) : this () { z = value; }
 		public JValue (int value) : this () { i = value; }
-		public JValue (long value) : this () { j = value; }
 		public JValue (IntPtr value) : this () { l = value; }
 		public JValue (Java.Lang.Object value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
 	}
@@ -166,7 +162,7 @@ namespace Android.Runtime {
 		{
 			IntPtr @class = FindClass (GetJniName (type));
 			try {
-				return Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Fn [27]) (Env, @class));
+				return StartCreateInstance (@class, IntPtr.Zero, args);
 			} finally {
 				DeleteLocalRef (@class);
 			}
@@ -224,11 +220,6 @@ namespace Android.Runtime {
 			return Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn [36]) (Env, instance, method, args));
 		}
 
-		public static bool CallBooleanMethod (IntPtr instance, IntPtr method)
-		{
-			return CallBooleanMethod (instance, method, null);
-		}
-
 		public static bool CallBooleanMethod (IntPtr instance, IntPtr method, JValue* args)
 		{
 			byte result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, byte>) Fn [39]) (Env, instance, method, args);
@@ -269,11 +260,6 @@ namespace Android.Runtime {
 			return Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn [66]) (Env, instance, @class, method, args));
 		}
 
-		public static bool CallNonvirtualBooleanMethod (IntPtr instance, IntPtr @class, IntPtr method)
-		{
-			return CallNonvirtualBooleanMethod (instance, @class, method, null);
-		}
-
 		public static bool CallNonvirtualBooleanMethod (IntPtr instance, IntPtr @class, IntPtr method, JValue* args)
 		{
 			byte result = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, byte>) Fn [69]) (Env, instance, @class, method, args);
@@ -290,11 +276,6 @@ namespace Android.Runtime {
 		{
 			((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, void>) Fn [93]) (Env, instance, @class, method, args);
 			Check ();
-		}
-
-		internal static IntPtr CallStaticObjectMethod (IntPtr @class, IntPtr method)
-		{
-			return CallStaticObjectMethod (@class, method, null);
 		}
 
 		internal static IntPtr CallStaticObjectMethod (IntPtr @class, IntPtr method, JValue* args)
