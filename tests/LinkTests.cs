@@ -46,6 +46,23 @@ class RecordingHandler : PrinterHandler {
 	}
 }
 
+/// <summary>A host's handler that, once connected, asks the manager for the printer's MAC.</summary>
+class MacAskingHandler : RecordingHandler {
+	public ConnectivityManager Manager;
+	public readonly ManualResetEventSlim Connected = new ManualResetEventSlim (), Disconnecting = new ManualResetEventSlim ();
+
+	public override void HandleMessage (Message msg)
+	{
+		base.HandleMessage (msg);
+		if (msg.What == MessageStateChange && msg.Arg1 == 2) {
+			Connected.Set ();
+			Disconnecting.Wait (5000);
+			Thread.Sleep (300);
+			_ = Manager.MacAddress;
+		}
+	}
+}
+
 /// <summary>Wraps the Java service behind a link, to reach its protected members.</summary>
 class ServiceView : ConnectivityService {
 	public ServiceView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
@@ -166,6 +183,24 @@ public sealed class LinkTests : IDisposable {
 		handler.ExpectState (1, Connectivity.ConnectNetwork);
 		handler.ExpectState (2, Connectivity.ConnectNetwork);
 		WriteArrives ();
+	}
+
+	[Fact]
+	public void DisconnectWhileTheHandlerAsksForTheMacOnConnectingEndsTheLink ()
+	{
+		var asking = new MacAskingHandler ();
+		var other = asking.Manager = new ConnectivityManager (new Context (), asking);
+		other.Connect (Mac);
+		Assert.True (asking.Connected.Wait (5000));
+		var disconnecting = new Thread (() => {
+			asking.Disconnecting.Set ();
+			other.Disconnect ();
+		}) { IsBackground = true };
+		disconnecting.Start ();
+		Assert.True (disconnecting.Join (5000), "disconnect hangs");
+		asking.ExpectState (1, Connectivity.ConnectBluetooth);
+		asking.ExpectState (2, Connectivity.ConnectBluetooth);
+		asking.ExpectState (0, Connectivity.ConnectNone);
 	}
 
 	[Fact]

@@ -68,13 +68,23 @@ public class ConnectivityManager {
 		}
 	}
 
-	/** Connects again to the printer of the last connect call. */
-	public synchronized void connect ()
+	/**
+	 * The link of the last connect call. Its methods are called outside this lock: the link holds
+	 * its own while it reports to the handler, which may call back into this manager.
+	 */
+	private synchronized ConnectivityService service ()
 	{
-		if (mService == null)
+		return mService;
+	}
+
+	/** Connects again to the printer of the last connect call. */
+	public void connect ()
+	{
+		ConnectivityService service = service ();
+		if (service == null)
 			handler.obtainMessage (PrinterHandler.MESSAGE_NOTICE, ConnectivityService.CONNECTION_FAILED).sendToTarget ();
 		else
-			mService.connect ();
+			service.connect ();
 	}
 
 	/** Connects to the paired Bluetooth printer of that MAC address. */
@@ -93,35 +103,38 @@ public class ConnectivityManager {
 		open (new UsbService (handler, device.getDeviceName ()));
 	}
 
-	private synchronized void open (ConnectivityService service)
+	private void open (ConnectivityService service)
 	{
-		if (mService != null && mService.getState () != ConnectivityService.STATE_NONE)
-			mService.stop ();
-		mService = service;
+		ConnectivityService old;
+		synchronized (this) {
+			old = mService;
+			mService = service;
+		}
+		if (old != null && old.getState () != ConnectivityService.STATE_NONE)
+			old.stop ();
 		service.connect ();
 	}
 
-	public synchronized void disconnect ()
+	public void disconnect ()
 	{
-		if (mService != null)
-			mService.stop ();
+		ConnectivityService service = service ();
+		if (service != null)
+			service.stop ();
 	}
 
 	public void write (byte[] data)
 	{
-		ConnectivityService service;
-		synchronized (this) {
-			service = mService;
-		}
+		ConnectivityService service = service ();
 		if (service != null)
 			service.write (data);
 	}
 
 	/** The connected Bluetooth printer's MAC address, else null. */
-	public synchronized String getMacAddress ()
+	public String getMacAddress ()
 	{
-		if (mService instanceof BluetoothService && mService.getState () == ConnectivityService.STATE_CONNECTED)
-			return ((BluetoothService) mService).address;
+		ConnectivityService service = service ();
+		if (service instanceof BluetoothService && service.getState () == ConnectivityService.STATE_CONNECTED)
+			return ((BluetoothService) service).address;
 		return null;
 	}
 }
